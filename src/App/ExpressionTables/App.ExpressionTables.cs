@@ -1,0 +1,21 @@
+using Bristlecone.Tensors;
+
+namespace App.ExpressionTables
+{
+    /// <summary>
+    /// Holds one shared NaN scalar tensor, built once when the type is first used.
+    /// </summary>
+    internal static class NaNTensorHolder
+    {
+        internal static readonly TypedTensor<Scalar> NaNTensor;
+
+        internal static int Counter;
+
+        static NaNTensorHolder()
+        {
+            var a = System.Double.NaN;
+            // NaN times 1.0 stays NaN.
+            NaNTensorHolder.NaNTensor = Typed.ofScalar(a * 1.0);
+        }
+    }
+}

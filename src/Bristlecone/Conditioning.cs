@@ -78,7 +78,7 @@ namespace Bristlecone
 
             [CompilationMapping(SourceConstructFlags.UnionCase, 2)]
             [DebuggerNonUserCode]
-            public static ConditioningOption NewCustom(FSharpMap<ShortCode.ConditionKey, double> item)
+            public static ConditioningOption NewCustom(FSharpMap<ShortCode.ShortCodeValue, double> item)
             {
                 // Every call allocates a new Custom; there is no sharing. The map is stored as
                 // given and is not checked, so an empty map is accepted and differs from
@@ -512,18 +512,18 @@ namespace Bristlecone
             public class Custom : ConditioningOption
             {
                 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-                internal readonly FSharpMap<ShortCode.ConditionKey, double> item;
+                internal readonly FSharpMap<ShortCode.ShortCodeValue, double> item;
 
                 [DynamicDependency(DynamicallyAccessedMemberTypes.PublicFields | DynamicallyAccessedMemberTypes.NonPublicFields | DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(ConditioningOption))]
                 [DebuggerNonUserCode]
-                internal Custom(FSharpMap<ShortCode.ConditionKey, double> item)
+                internal Custom(FSharpMap<ShortCode.ShortCodeValue, double> item)
                 {
                     this.item = item;
                 }
 
                 [CompilationMapping(SourceConstructFlags.Field, 2, 0)]
                 [DebuggerNonUserCode]
-                public FSharpMap<ShortCode.ConditionKey, double> Item
+                public FSharpMap<ShortCode.ShortCodeValue, double> Item
                 {
                     [DebuggerNonUserCode]
                     get
@@ -576,7 +576,7 @@ namespace Bristlecone
 
                 [CompilationMapping(SourceConstructFlags.Field, 2, 0)]
                 [DebuggerNonUserCode]
-                public FSharpMap<ShortCode.ConditionKey, double> Item
+                public FSharpMap<ShortCode.ShortCodeValue, double> Item
                 {
                     [DebuggerNonUserCode]
                     get

@@ -1,4 +1,4 @@
-using Bristlecone.Tensors;
+using static Bristlecone.Tensors;
 
 namespace App.ExpressionTables
 {

@@ -1,4 +1,4 @@
-using Bristlecone.Tensors;
+using static Bristlecone.Tensors;
 using System;
 using System.Diagnostics;
 

@@ -129,6 +129,159 @@ namespace Bristlecone {
 			internal sealed partial class ExpressionToBoolConverter : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr<double>, global::Microsoft.FSharp.Quotations.FSharpExpr<global::Bristlecone.Language.ExpressionCompiler.Bool<double>>> {
 				[global::System.Diagnostics.DebuggerNonUserCode()]
 				internal ExpressionToBoolConverter() {}
+				/// <summary>
+				/// Wraps the number in the Bool case, as the comparisons wrap their 1.0 and 0.0.
+				/// </summary>
+				public override global::Microsoft.FSharp.Quotations.FSharpExpr<global::Bristlecone.Language.ExpressionCompiler.Bool<double>> Invoke(global::Microsoft.FSharp.Quotations.FSharpExpr<double> e) {
+					return Language.ExpressionCompiler.Bool<double>.Wrap(e);
+				}
+
+				internal static readonly Language.ExpressionCompiler.ExpressionToBoolConverter ExpressionToBoolInstance = new Language.ExpressionCompiler.ExpressionToBoolConverter();
+			}
+			/// <summary>
+			/// The condition of the expression language: a value that stands for true or false.
+			/// Two conditions are equal when their values are.
+			/// </summary>
+			[Serializable]
+			[global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.SumType)]
+			public sealed class Bool<T> : global::System.IEquatable<global::Bristlecone.Language.ExpressionCompiler.Bool<T>> {
+				internal Bool(T item) {
+					this.Item = item;
+				}
+
+				[global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 0)]
+				public static global::Bristlecone.Language.ExpressionCompiler.Bool<T> NewBool(T item) {
+					return new global::Bristlecone.Language.ExpressionCompiler.Bool<T>(item);
+				}
+
+				[global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 0, 0)]
+				public T Item { get; }
+
+				public int Tag => 0;
+
+				/// <summary>
+				/// The quotation that builds the Bool case around the value of e.
+				/// </summary>
+				internal static global::Microsoft.FSharp.Quotations.FSharpExpr<global::Bristlecone.Language.ExpressionCompiler.Bool<T>> Wrap(global::Microsoft.FSharp.Quotations.FSharpExpr e) {
+					var boolCase = global::Microsoft.FSharp.Reflection.FSharpType.GetUnionCases(typeof(global::Bristlecone.Language.ExpressionCompiler.Bool<T>), null)[0];
+					return global::Microsoft.FSharp.Quotations.FSharpExpr.Cast<global::Bristlecone.Language.ExpressionCompiler.Bool<T>>(global::Microsoft.FSharp.Quotations.FSharpExpr.NewUnionCase(boolCase, global::Microsoft.FSharp.Collections.ListModule.OfArray(new[] { e })));
+				}
+
+				public bool Equals(global::Bristlecone.Language.ExpressionCompiler.Bool<T> obj) {
+					return obj != null && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this.Item, obj.Item);
+				}
+
+				public override bool Equals(object obj) {
+					return Equals(obj as global::Bristlecone.Language.ExpressionCompiler.Bool<T>);
+				}
+
+				public override int GetHashCode() {
+					return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashIntrinsic(this.Item);
+				}
+			}
+			/// <summary>
+			/// Returns a function that takes a sequence to a map from each item's key to its
+			/// 0-based position in the sequence.
+			/// </summary>
+			internal static global::Microsoft.FSharp.Core.FSharpFunc<global::System.Collections.Generic.IEnumerable<T>, global::Microsoft.FSharp.Collections.FSharpMap<TKey, int>> buildIndex<T, TKey>(global::Microsoft.FSharp.Core.FSharpFunc<T, TKey> toKey) {
+				return new Language.ExpressionCompiler.BuildIndexFunction<T, TKey>(toKey);
+			}
+			[Serializable]
+			internal sealed class BuildIndexFunction<T, TKey> : global::Microsoft.FSharp.Core.FSharpFunc<global::System.Collections.Generic.IEnumerable<T>, global::Microsoft.FSharp.Collections.FSharpMap<TKey, int>> {
+				internal readonly global::Microsoft.FSharp.Core.FSharpFunc<T, TKey> toKey;
+				[global::System.Diagnostics.DebuggerNonUserCode()]
+				internal BuildIndexFunction(global::Microsoft.FSharp.Core.FSharpFunc<T, TKey> toKey) {
+					this.toKey = toKey;
+				}
+				public override global::Microsoft.FSharp.Collections.FSharpMap<TKey, int> Invoke(global::System.Collections.Generic.IEnumerable<T> items) {
+					// A key met again keeps its last position.
+					var entries = new global::System.Collections.Generic.List<global::System.Tuple<TKey, int>>();
+					foreach (T item in items) {
+						entries.Add(global::System.Tuple.Create(this.toKey.Invoke(item), entries.Count));
+					}
+					return global::Microsoft.FSharp.Collections.MapModule.OfSeq(entries);
+				}
+			}
+			[Serializable]
+			internal sealed class PairToShortCodeFunction : global::Microsoft.FSharp.Core.FSharpFunc<global::System.Tuple<global::Bristlecone.ShortCode.ShortCodeValue, global::Bristlecone.Parameter.Pool.AnyParameter>, global::Bristlecone.ShortCode.ShortCodeValue> {
+				[global::System.Diagnostics.DebuggerNonUserCode()]
+				internal PairToShortCodeFunction() {}
+				public override global::Bristlecone.ShortCode.ShortCodeValue Invoke(global::System.Tuple<global::Bristlecone.ShortCode.ShortCodeValue, global::Bristlecone.Parameter.Pool.AnyParameter> pair) {
+					return pair.Item1;
+				}
+
+				internal static readonly Language.ExpressionCompiler.PairToShortCodeFunction PairToShortCodeInstance = new Language.ExpressionCompiler.PairToShortCodeFunction();
+			}
+			[Serializable]
+			internal sealed class PairsToShortCodesFunction : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::System.Tuple<global::Bristlecone.ShortCode.ShortCodeValue, global::Bristlecone.Parameter.Pool.AnyParameter>>, global::System.Collections.Generic.IEnumerable<global::Bristlecone.ShortCode.ShortCodeValue>> {
+				[global::System.Diagnostics.DebuggerNonUserCode()]
+				internal PairsToShortCodesFunction() {}
+				public override global::System.Collections.Generic.IEnumerable<global::Bristlecone.ShortCode.ShortCodeValue> Invoke(global::Microsoft.FSharp.Collections.FSharpList<global::System.Tuple<global::Bristlecone.ShortCode.ShortCodeValue, global::Bristlecone.Parameter.Pool.AnyParameter>> pairs) {
+					return global::Microsoft.FSharp.Collections.SeqModule.Map(Language.ExpressionCompiler.PairToShortCodeFunction.PairToShortCodeInstance, pairs);
+				}
+
+				internal static readonly Language.ExpressionCompiler.PairsToShortCodesFunction PairsToShortCodesInstance = new Language.ExpressionCompiler.PairsToShortCodesFunction();
+			}
+			[Serializable]
+			internal sealed class ParameterShortCodesFunction : global::Microsoft.FSharp.Core.FSharpFunc<global::Bristlecone.Parameter.Pool.ParameterPool, global::System.Collections.Generic.IEnumerable<global::Bristlecone.ShortCode.ShortCodeValue>> {
+				[global::System.Diagnostics.DebuggerNonUserCode()]
+				internal ParameterShortCodesFunction() {}
+				public override global::System.Collections.Generic.IEnumerable<global::Bristlecone.ShortCode.ShortCodeValue> Invoke(global::Bristlecone.Parameter.Pool.ParameterPool pool) {
+					return Language.ExpressionCompiler.PairsToShortCodesFunction.PairsToShortCodesInstance.Invoke(global::Bristlecone.Parameter.Pool.toList(pool));
+				}
+
+				internal static readonly Language.ExpressionCompiler.ParameterShortCodesFunction ParameterShortCodesInstance = new Language.ExpressionCompiler.ParameterShortCodesFunction();
+			}
+			[Serializable]
+			internal sealed class ShortCodeToTextFunction : global::Microsoft.FSharp.Core.FSharpFunc<global::Bristlecone.ShortCode.ShortCodeValue, string> {
+				[global::System.Diagnostics.DebuggerNonUserCode()]
+				internal ShortCodeToTextFunction() {}
+				public override string Invoke(global::Bristlecone.ShortCode.ShortCodeValue code) {
+					return global::Bristlecone.ShortCode.unwrap(code);
+				}
+
+				internal static readonly Language.ExpressionCompiler.ShortCodeToTextFunction ShortCodeToTextInstance = new Language.ExpressionCompiler.ShortCodeToTextFunction();
+			}
+			[Serializable]
+			internal sealed class MapShortCodesFunction : global::Microsoft.FSharp.Core.FSharpFunc<global::System.Collections.Generic.IEnumerable<global::Bristlecone.ShortCode.ShortCodeValue>, global::System.Collections.Generic.IEnumerable<string>> {
+				internal readonly global::Microsoft.FSharp.Core.FSharpFunc<global::Bristlecone.ShortCode.ShortCodeValue, string> toText;
+				[global::System.Diagnostics.DebuggerNonUserCode()]
+				internal MapShortCodesFunction(global::Microsoft.FSharp.Core.FSharpFunc<global::Bristlecone.ShortCode.ShortCodeValue, string> toText) {
+					this.toText = toText;
+				}
+				public override global::System.Collections.Generic.IEnumerable<string> Invoke(global::System.Collections.Generic.IEnumerable<global::Bristlecone.ShortCode.ShortCodeValue> codes) {
+					return global::Microsoft.FSharp.Collections.SeqModule.Map(this.toText, codes);
+				}
+			}
+			[Serializable]
+			internal sealed class ParameterNamesFunction : global::Microsoft.FSharp.Core.FSharpFunc<global::Bristlecone.Parameter.Pool.ParameterPool, global::System.Collections.Generic.IEnumerable<string>> {
+				[global::System.Diagnostics.DebuggerNonUserCode()]
+				internal ParameterNamesFunction() {}
+				public override global::System.Collections.Generic.IEnumerable<string> Invoke(global::Bristlecone.Parameter.Pool.ParameterPool pool) {
+					return new Language.ExpressionCompiler.MapShortCodesFunction(Language.ExpressionCompiler.ShortCodeToTextFunction.ShortCodeToTextInstance).Invoke(Language.ExpressionCompiler.ParameterShortCodesFunction.ParameterShortCodesInstance.Invoke(pool));
+				}
+
+				internal static readonly Language.ExpressionCompiler.ParameterNamesFunction ParameterNamesInstance = new Language.ExpressionCompiler.ParameterNamesFunction();
+			}
+			[Serializable]
+			internal sealed class IdentityKeyFunction : global::Microsoft.FSharp.Core.FSharpFunc<string, string> {
+				[global::System.Diagnostics.DebuggerNonUserCode()]
+				internal IdentityKeyFunction() {}
+				public override string Invoke(string name) {
+					return name;
+				}
+
+				internal static readonly Language.ExpressionCompiler.IdentityKeyFunction IdentityKeyInstance = new Language.ExpressionCompiler.IdentityKeyFunction();
+			}
+			[Serializable]
+			internal sealed class ParameterIndexFunction : global::Microsoft.FSharp.Core.FSharpFunc<global::Bristlecone.Parameter.Pool.ParameterPool, global::Microsoft.FSharp.Collections.FSharpMap<string, int>> {
+				[global::System.Diagnostics.DebuggerNonUserCode()]
+				internal ParameterIndexFunction() {}
+				public override global::Microsoft.FSharp.Collections.FSharpMap<string, int> Invoke(global::Bristlecone.Parameter.Pool.ParameterPool pool) {
+					return Language.ExpressionCompiler.buildIndex<string, string>(Language.ExpressionCompiler.IdentityKeyFunction.IdentityKeyInstance).Invoke(Language.ExpressionCompiler.ParameterNamesFunction.ParameterNamesInstance.Invoke(pool));
+				}
+
+				internal static readonly Language.ExpressionCompiler.ParameterIndexFunction ParameterIndexInstance = new Language.ExpressionCompiler.ParameterIndexFunction();
 			}
 		}
 	}

@@ -1,4 +1,5 @@
 using System;
+using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
 using App.ExpressionTables;
@@ -271,6 +272,54 @@ namespace Bristlecone
                 internal BoolComparisonFunction()
                 {
                 }
+
+                /// <summary>
+                /// Builds an equality comparison of a and b: the elementwise equality mask, wrapped
+                /// in the Bool type as greater and less wrap theirs.
+                /// </summary>
+                public override FSharpExpr<ExpressionCompiler.Bool<DiffSharp.Tensor>> Invoke(Tuple<FSharpExpr<DiffSharp.Tensor>, FSharpExpr<DiffSharp.Tensor>> tupledArg)
+                {
+                    var eq = typeof(DiffSharp.dsharp).GetMethod(nameof(DiffSharp.dsharp.eq));
+                    return ExpressionCompiler.Bool<DiffSharp.Tensor>.Wrap(FSharpExpr.Call(eq, ListModule.OfArray(new FSharpExpr[] { tupledArg.Item1, tupledArg.Item2 })));
+                }
+
+                /// <summary>
+                /// Stateless shared instance.
+                /// </summary>
+                internal static readonly BoolComparisonFunction BoolComparisonInstance = new BoolComparisonFunction();
+            }
+
+            /// <summary>
+            /// Blends the two branches by the condition's 0/1 mask m: ifTrue * m + ifFalse * (1 - m).
+            /// Both branches are always evaluated.
+            /// </summary>
+            internal static FSharpExpr<DiffSharp.Tensor> blendConditional(FSharpExpr<ExpressionCompiler.Bool<DiffSharp.Tensor>> condition, FSharpExpr<DiffSharp.Tensor> ifTrue, FSharpExpr<DiffSharp.Tensor> ifFalse)
+            {
+                var mask = new FSharpVar("mask", typeof(DiffSharp.Tensor), null);
+                var m = FSharpExpr.Var(mask);
+                var one = FSharpExpr.Value(LanguageTables.UnitTensor, typeof(DiffSharp.Tensor));
+                var blend = TensorOperator("op_Addition", TensorOperator("op_Multiply", ifTrue, m), TensorOperator("op_Multiply", ifFalse, TensorOperator("op_Subtraction", one, m)));
+                var item = FSharpExpr.PropertyGet(condition, typeof(ExpressionCompiler.Bool<DiffSharp.Tensor>).GetProperty("Item"), null);
+                return FSharpExpr.Cast<DiffSharp.Tensor>(FSharpExpr.Let(mask, item, blend));
+            }
+
+            private static FSharpExpr TensorOperator(string name, FSharpExpr left, FSharpExpr right)
+            {
+                return FSharpExpr.Call(typeof(DiffSharp.Tensor).GetMethod(name), ListModule.OfArray(new[] { left, right }));
+            }
+
+            /// <summary>
+            /// The penalty that an invalid value costs: the shared 1e8 tensor. The tree of
+            /// InvalidPenaltyFunction reads it as a property.
+            /// </summary>
+            internal static DiffSharp.Tensor invalidPenalty => LanguageTables.LargeTensor;
+
+            /// <summary>
+            /// A tensor holding the number.
+            /// </summary>
+            internal static DiffSharp.Tensor mkTensor(double value)
+            {
+                return DiffSharp.dsharp.tensor(value);
             }
         }
     }

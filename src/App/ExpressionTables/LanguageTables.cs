@@ -13,25 +13,25 @@ namespace App.ExpressionTables
         /// Returns an option, so text that does not parse gives None rather than throwing.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Bristlecone.ShortCode.awv>> ParseShortCode = Bristlecone.Language.bj.ayi;
+        internal static readonly Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Bristlecone.ShortCode.ShortCodeValue>> ParseShortCode = Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Bristlecone.ShortCode.ShortCodeValue>>.FromConverter(Bristlecone.ShortCode.create);
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly Microsoft.FSharp.Core.FSharpFunc<Bristlecone.Parameter.Pool.ParameterPool, Microsoft.FSharp.Collections.FSharpMap<string, int>> ParameterIndexByName = Bristlecone.Language.ExpressionCompiler.ej.bda;
+        internal static readonly Microsoft.FSharp.Core.FSharpFunc<Bristlecone.Parameter.Pool.ParameterPool, Microsoft.FSharp.Collections.FSharpMap<string, int>> ParameterIndexByName = Bristlecone.Language.ExpressionCompiler.ParameterIndexFunction.ParameterIndexInstance;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly Microsoft.FSharp.Core.FSharpFunc<Bristlecone.Parameter.Pool.ParameterPool, System.Collections.Generic.IEnumerable<string>> ParameterNames = Bristlecone.Language.ExpressionCompiler.ei.bcz;
+        internal static readonly Microsoft.FSharp.Core.FSharpFunc<Bristlecone.Parameter.Pool.ParameterPool, System.Collections.Generic.IEnumerable<string>> ParameterNames = Bristlecone.Language.ExpressionCompiler.ParameterNamesFunction.ParameterNamesInstance;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly Microsoft.FSharp.Core.FSharpFunc<Bristlecone.Parameter.Pool.ParameterPool, System.Collections.Generic.IEnumerable<Bristlecone.ShortCode.awv>> ParameterShortCodes = Bristlecone.Language.ExpressionCompiler.eh.bcy;
+        internal static readonly Microsoft.FSharp.Core.FSharpFunc<Bristlecone.Parameter.Pool.ParameterPool, System.Collections.Generic.IEnumerable<Bristlecone.ShortCode.ShortCodeValue>> ParameterShortCodes = Bristlecone.Language.ExpressionCompiler.ParameterShortCodesFunction.ParameterShortCodesInstance;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<System.Tuple<Bristlecone.ShortCode.awv, Bristlecone.Parameter.Pool.AnyParameter>>, System.Collections.Generic.IEnumerable<Bristlecone.ShortCode.awv>> ShortCodesFromPairs = Bristlecone.Language.ExpressionCompiler.ek.bdb;
+        internal static readonly Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<System.Tuple<Bristlecone.ShortCode.ShortCodeValue, Bristlecone.Parameter.Pool.AnyParameter>>, System.Collections.Generic.IEnumerable<Bristlecone.ShortCode.ShortCodeValue>> ShortCodesFromPairs = Bristlecone.Language.ExpressionCompiler.PairsToShortCodesFunction.PairsToShortCodesInstance;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly Microsoft.FSharp.Core.FSharpFunc<System.Tuple<Bristlecone.ShortCode.awv, Bristlecone.Parameter.Pool.AnyParameter>, Bristlecone.ShortCode.awv> PairToShortCode = Bristlecone.Language.ExpressionCompiler.em.bdc;
+        internal static readonly Microsoft.FSharp.Core.FSharpFunc<System.Tuple<Bristlecone.ShortCode.ShortCodeValue, Bristlecone.Parameter.Pool.AnyParameter>, Bristlecone.ShortCode.ShortCodeValue> PairToShortCode = Bristlecone.Language.ExpressionCompiler.PairToShortCodeFunction.PairToShortCodeInstance;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Bristlecone.ShortCode.awv>, System.Collections.Generic.IEnumerable<string>> ShortCodesToNames = new Bristlecone.Language.ExpressionCompiler.en(Bristlecone.Language.ExpressionCompiler.eo.bdd);
+        internal static readonly Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Bristlecone.ShortCode.ShortCodeValue>, System.Collections.Generic.IEnumerable<string>> ShortCodesToNames = new Bristlecone.Language.ExpressionCompiler.MapShortCodesFunction(Bristlecone.Language.ExpressionCompiler.ShortCodeToTextFunction.ShortCodeToTextInstance);
         /// <summary>
         /// Built by buildIndex over names; the resulting map takes each name to an int position,
         /// the same shape as ParameterIndexByName produces from a pool.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<string>, Microsoft.FSharp.Collections.FSharpMap<string, int>> NameIndexMap = Bristlecone.Language.ExpressionCompiler.buildIndex<string, string>(Bristlecone.Language.ExpressionCompiler.ep.bde);
+        internal static readonly Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<string>, Microsoft.FSharp.Collections.FSharpMap<string, int>> NameIndexMap = Bristlecone.Language.ExpressionCompiler.buildIndex<string, string>(Bristlecone.Language.ExpressionCompiler.IdentityKeyFunction.IdentityKeyInstance);
         /// <summary>
         /// A single shared tensor holding 1e+08 (100,000,000); any code that changes it in place
         /// changes it for every caller.

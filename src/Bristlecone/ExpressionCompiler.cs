@@ -258,7 +258,7 @@ namespace Bristlecone {
 				[global::System.Diagnostics.DebuggerNonUserCode()]
 				internal ParameterNamesFunction() {}
 				public override global::System.Collections.Generic.IEnumerable<string> Invoke(global::Bristlecone.Parameter.Pool.ParameterPool pool) {
-					return new Language.ExpressionCompiler.MapShortCodesFunction(Language.ExpressionCompiler.ShortCodeToTextFunction.ShortCodeToTextInstance).Invoke(Language.ExpressionCompiler.ParameterShortCodesFunction.ParameterShortCodesInstance.Invoke(pool));
+					return global::App.ExpressionTables.LanguageTables.ShortCodesToNames.Invoke(Language.ExpressionCompiler.ParameterShortCodesFunction.ParameterShortCodesInstance.Invoke(pool));
 				}
 
 				internal static readonly Language.ExpressionCompiler.ParameterNamesFunction ParameterNamesInstance = new Language.ExpressionCompiler.ParameterNamesFunction();
@@ -278,7 +278,7 @@ namespace Bristlecone {
 				[global::System.Diagnostics.DebuggerNonUserCode()]
 				internal ParameterIndexFunction() {}
 				public override global::Microsoft.FSharp.Collections.FSharpMap<string, int> Invoke(global::Bristlecone.Parameter.Pool.ParameterPool pool) {
-					return Language.ExpressionCompiler.buildIndex<string, string>(Language.ExpressionCompiler.IdentityKeyFunction.IdentityKeyInstance).Invoke(Language.ExpressionCompiler.ParameterNamesFunction.ParameterNamesInstance.Invoke(pool));
+					return global::App.ExpressionTables.LanguageTables.NameIndexMap.Invoke(Language.ExpressionCompiler.ParameterNamesFunction.ParameterNamesInstance.Invoke(pool));
 				}
 
 				internal static readonly Language.ExpressionCompiler.ParameterIndexFunction ParameterIndexInstance = new Language.ExpressionCompiler.ParameterIndexFunction();

@@ -35,7 +35,6 @@ namespace Bristlecone
         /// <summary>
         /// Calendar dates, starting from 1 January 1970.
         /// </summary>
-        public static TestSettings<DateTime, int, TimeSpan> defaultSettings { get; } =
-            TestSettings<DateTime, object, TimeSpan>.mkSettings<int>(Time.DateMode.calendarDateMode, new DateTime(1970, 1, 1));
+        public static TestSettings<DateTime, int, TimeSpan> defaultSettings => App.ExpressionTables.DateTestSettings.CalendarSettings;
     }
 }

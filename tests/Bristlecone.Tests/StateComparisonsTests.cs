@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using App.ExpressionTables;
 using Bristlecone;
 using Microsoft.FSharp.Core;
 using Xunit;
@@ -30,6 +31,8 @@ public class StateComparisonsTests
         Assert.False(general.Equals((object)LogEvent.NewWarningEvent("x"), LanguagePrimitives.GenericEqualityComparer));
         Assert.NotEqual(general.GetHashCode(), LogEvent.NewOrchestrationEvent("x").GetHashCode());
         Assert.False(general.Equals(null));
+        Assert.False(StateComparisons.AreLogEventsEqualWithComparer(general, LogEvent.NewWarningEvent("x"), LanguagePrimitives.GenericEqualityComparer, null));
+        Assert.False(StateComparisons.AreLogEventsEqualWithComparer(LogEvent.CompletedEvent, general, LanguagePrimitives.GenericEqualityComparer, null));
     }
 
     [Fact]
@@ -57,7 +60,7 @@ public class StateComparisonsTests
     static ThreadStatus Status(int axf, double axg, string axh, string axi) => new ThreadStatus(1, "d", 2, axf, axg, axh, axi);
 
     [Fact]
-    public void StatusesSortByTheirLastFourFields()
+    public void StatusesSortByTheirLastFourFieldsThenTheFirstThree()
     {
         var statuses = new List<ThreadStatus>
         {
@@ -70,6 +73,9 @@ public class StateComparisonsTests
         statuses.Sort();
         Assert.Equal(new[] { "1 1 a a", "1 1 a b", "1 1 b a", "1 5 a a", "2 0 a a" },
             statuses.ConvertAll(s => $"{s.axf} {s.axg} {s.axh} {s.axi}"));
+        Assert.True(new ThreadStatus(1, "d", 2, 1, 1.0, "a", "a").CompareTo(new ThreadStatus(2, "d", 2, 1, 1.0, "a", "a")) < 0);
+        Assert.True(new ThreadStatus(1, "e", 2, 1, 1.0, "a", "a").CompareTo(new ThreadStatus(1, "d", 2, 1, 1.0, "a", "a")) > 0);
+        Assert.True(((IStructuralComparable)new ThreadStatus(1, "d", 2, 1, 1.0, "a", "a")).CompareTo(new ThreadStatus(1, "d", 3, 1, 1.0, "a", "a"), LanguagePrimitives.GenericComparer) < 0);
     }
 
     [Fact]

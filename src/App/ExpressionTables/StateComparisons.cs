@@ -69,8 +69,8 @@ namespace App.ExpressionTables
         }
 
         /// <summary>
-        /// The tags are never checked here, so the caller must pass two events with the same Tag.
-        /// If they differ, a case casts obj to the wrong case type and throws InvalidCastException.
+        /// The tags are checked first, as in AreLogEventsEqual, so events of different cases are
+        /// unequal and the casts below always match the case type.
         /// </summary>
         internal static bool AreLogEventsEqualWithComparer(
             Bristlecone.Logging.LogEvent @this,
@@ -78,6 +78,10 @@ namespace App.ExpressionTables
             System.Collections.IEqualityComparer comp,
             Microsoft.FSharp.Core.Unit unitVar)
         {
+            if (@this._tag != obj._tag)
+            {
+                return false;
+            }
             switch (@this.Tag)
             {
                 case 0:
@@ -182,8 +186,8 @@ namespace App.ExpressionTables
         }
 
         /// <summary>
-        /// Records are ordered field by field: axf, then axg, then axh, then axi. The first nonzero
-        /// result wins.
+        /// Records are ordered field by field: axf, then axg, then axh, then axi, then axc, axd and
+        /// axe. The first nonzero result wins.
         /// </summary>
         internal static int CompareThreadStatus(
             Bristlecone.Logging.ThreadStatus @this,
@@ -237,7 +241,40 @@ namespace App.ExpressionTables
                 return num0;
             }
 
-            return string.CompareOrdinal(@this.axi, obj.axi);
+            num0 = string.CompareOrdinal(@this.axi, obj.axi);
+            if (num0 < 0)
+            {
+                return num0;
+            }
+
+            if (0 < num0)
+            {
+                return num0;
+            }
+
+            num0 = (@this.axc > obj.axc ? 1 : 0) - (@this.axc < obj.axc ? 1 : 0);
+            if (num0 < 0)
+            {
+                return num0;
+            }
+
+            if (0 < num0)
+            {
+                return num0;
+            }
+
+            num0 = string.CompareOrdinal(@this.axd, obj.axd);
+            if (num0 < 0)
+            {
+                return num0;
+            }
+
+            if (0 < num0)
+            {
+                return num0;
+            }
+
+            return (@this.axe > obj.axe ? 1 : 0) - (@this.axe < obj.axe ? 1 : 0);
         }
 
         /// <summary>
@@ -290,7 +327,40 @@ namespace App.ExpressionTables
                 return num0;
             }
 
-            return string.CompareOrdinal(@this.axi, objTemp.axi);
+            num0 = string.CompareOrdinal(@this.axi, objTemp.axi);
+            if (num0 < 0)
+            {
+                return num0;
+            }
+
+            if (0 < num0)
+            {
+                return num0;
+            }
+
+            num0 = (@this.axc > objTemp.axc ? 1 : 0) - (@this.axc < objTemp.axc ? 1 : 0);
+            if (num0 < 0)
+            {
+                return num0;
+            }
+
+            if (0 < num0)
+            {
+                return num0;
+            }
+
+            num0 = string.CompareOrdinal(@this.axd, objTemp.axd);
+            if (num0 < 0)
+            {
+                return num0;
+            }
+
+            if (0 < num0)
+            {
+                return num0;
+            }
+
+            return (@this.axe > objTemp.axe ? 1 : 0) - (@this.axe < objTemp.axe ? 1 : 0);
         }
 
         /// <summary>

@@ -158,7 +158,7 @@ namespace Bristlecone
 
             public bool Equals(object obj, IEqualityComparer comp)
             {
-                return obj is LogEvent other && _tag == other._tag && StateComparisons.AreLogEventsEqualWithComparer(this, other, comp, null);
+                return obj is LogEvent other && StateComparisons.AreLogEventsEqualWithComparer(this, other, comp, null);
             }
 
             public int GetHashCode(IEqualityComparer comp)

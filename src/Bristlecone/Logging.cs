@@ -48,8 +48,8 @@ namespace Bristlecone
 
             public int GetHashCode(IEqualityComparer comp)
             {
-                int num = -1640531527 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, Likelihood);
-                return -1640531527 + (Iteration + ((num << 6) + (num >> 2)));
+                int num = StateComparisons.CombineHash(0, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, Likelihood));
+                return StateComparisons.CombineHash(num, Iteration);
             }
 
             public override int GetHashCode()
@@ -90,7 +90,7 @@ namespace Bristlecone
 
             public int GetHashCode(IEqualityComparer comp)
             {
-                return -1640531527 + (Name == null ? 0 : Name.GetHashCode());
+                return StateComparisons.CombineHash(0, Name == null ? 0 : Name.GetHashCode());
             }
 
             public override int GetHashCode()

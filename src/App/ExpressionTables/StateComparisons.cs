@@ -7,7 +7,7 @@ namespace App.ExpressionTables
         /// unchecked by default, and seed &gt;&gt; 2 keeps the sign. Example: CombineHash(0, 5) =
         /// -1640531527 + (5 + 0) = -1640531522.
         /// </summary>
-        private static int CombineHash(int seed, int value)
+        internal static int CombineHash(int seed, int value)
         {
             return -1640531527 + (value + ((seed << 6) + (seed >> 2)));
         }

@@ -37,9 +37,9 @@ namespace Bristlecone
             }
 
             [Serializable]
-            internal sealed class ExprExpressionFunction : FSharpFunc<FSharpExpr<DiffSharp.Tensor>, FSharpExpr<DiffSharp.Tensor>>
+            internal sealed class ExpExpressionFunction : FSharpFunc<FSharpExpr<DiffSharp.Tensor>, FSharpExpr<DiffSharp.Tensor>>
             {
-                internal ExprExpressionFunction()
+                internal ExpExpressionFunction()
                 {
                 }
 
@@ -62,13 +62,13 @@ namespace Bristlecone
                 /// <summary>
                 /// Stateless shared instance; calling it concurrently needs no locking.
                 /// </summary>
-                internal static readonly ExprExpressionFunction ExprInstance = new ExprExpressionFunction();
+                internal static readonly ExpExpressionFunction ExpInstance = new ExpExpressionFunction();
             }
 
             [Serializable]
-            internal sealed class ArithmeticCombineFunction : FSharpFunc<Tuple<FSharpExpr<DiffSharp.Tensor>, FSharpExpr<DiffSharp.Tensor>>, FSharpExpr<DiffSharp.Tensor>>
+            internal sealed class ModuloExpressionFunction : FSharpFunc<Tuple<FSharpExpr<DiffSharp.Tensor>, FSharpExpr<DiffSharp.Tensor>>, FSharpExpr<DiffSharp.Tensor>>
             {
-                internal ArithmeticCombineFunction()
+                internal ModuloExpressionFunction()
                 {
                 }
 
@@ -98,7 +98,7 @@ namespace Bristlecone
                 /// <summary>
                 /// Stateless shared instance.
                 /// </summary>
-                internal static readonly ArithmeticCombineFunction ArithmeticCombineInstance = new ArithmeticCombineFunction();
+                internal static readonly ModuloExpressionFunction ModuloInstance = new ModuloExpressionFunction();
             }
 
             [Serializable]
@@ -267,9 +267,9 @@ namespace Bristlecone
             }
 
             [Serializable]
-            internal sealed partial class BoolComparisonFunction : FSharpFunc<Tuple<FSharpExpr<DiffSharp.Tensor>, FSharpExpr<DiffSharp.Tensor>>, FSharpExpr<ExpressionCompiler.Bool<DiffSharp.Tensor>>>
+            internal sealed partial class EqualityComparisonFunction : FSharpFunc<Tuple<FSharpExpr<DiffSharp.Tensor>, FSharpExpr<DiffSharp.Tensor>>, FSharpExpr<ExpressionCompiler.Bool<DiffSharp.Tensor>>>
             {
-                internal BoolComparisonFunction()
+                internal EqualityComparisonFunction()
                 {
                 }
 
@@ -286,7 +286,7 @@ namespace Bristlecone
                 /// <summary>
                 /// Stateless shared instance.
                 /// </summary>
-                internal static readonly BoolComparisonFunction BoolComparisonInstance = new BoolComparisonFunction();
+                internal static readonly EqualityComparisonFunction EqualityInstance = new EqualityComparisonFunction();
             }
 
             /// <summary>

@@ -39,18 +39,18 @@ public class TensorExpressionTests
         Assert.Equal(0.0, Mask(GreaterThanComparisonFunction.GreaterThanInstance.Invoke(Pair(3, 3))));
         Assert.Equal(1.0, Mask(LessThanComparisonFunction.LessThanInstance.Invoke(Pair(3, 7))));
         Assert.Equal(0.0, Mask(LessThanComparisonFunction.LessThanInstance.Invoke(Pair(7, 3))));
-        Assert.Equal(1.0, Mask(BoolComparisonFunction.BoolComparisonInstance.Invoke(Pair(7, 7))));
-        Assert.Equal(0.0, Mask(BoolComparisonFunction.BoolComparisonInstance.Invoke(Pair(7, 3))));
+        Assert.Equal(1.0, Mask(EqualityComparisonFunction.EqualityInstance.Invoke(Pair(7, 7))));
+        Assert.Equal(0.0, Mask(EqualityComparisonFunction.EqualityInstance.Invoke(Pair(7, 3))));
     }
 
     [Fact]
     public void LogExpModuloLabelPenaltyAndStateLookup()
     {
         Assert.Equal(1.0, Value(LogExpressionFunction.LogInstance.Invoke(T(Math.E))), 12);
-        Assert.Equal(Math.E, Value(ExprExpressionFunction.ExprInstance.Invoke(T(1))), 12);
+        Assert.Equal(Math.E, Value(ExpExpressionFunction.ExpInstance.Invoke(T(1))), 12);
         // Floor-based: -7 - 3 * floor(-7 / 3) = -7 - 3 * -3 = 2.
-        Assert.Equal(2.0, Value(ArithmeticCombineFunction.ArithmeticCombineInstance.Invoke(Pair(-7, 3))));
-        Assert.Equal(1.0, Value(ArithmeticCombineFunction.ArithmeticCombineInstance.Invoke(Pair(7, 3))));
+        Assert.Equal(2.0, Value(ModuloExpressionFunction.ModuloInstance.Invoke(Pair(-7, 3))));
+        Assert.Equal(1.0, Value(ModuloExpressionFunction.ModuloInstance.Invoke(Pair(7, 3))));
         var labelled = T(4);
         Assert.Same(labelled, SelectExpressionFunction.SelectExpressionInstance.Invoke(Tuple.Create("label", labelled)));
         Assert.Equal(1e8, Value(InvalidPenaltyFunction.InvalidPenaltyInstance.Invoke(null)));

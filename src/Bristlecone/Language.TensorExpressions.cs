@@ -160,7 +160,7 @@ namespace Bristlecone
                 /// Any equation term that reaches this case aborts compilation of the whole
                 /// equation.
                 /// </summary>
-                public override FSharpExpr<DiffSharp.Tensor> Invoke(Tuple<int, string> _arg2)
+                public override FSharpExpr<DiffSharp.Tensor> Invoke(Tuple<int, string> stateLookup)
                 {
                     // The error is raised while the equation is being compiled, not when it is
                     // evaluated. The index and name in the tuple are never read.
@@ -183,7 +183,7 @@ namespace Bristlecone
                 /// <summary>
                 /// Builds the penalty term used for invalid values. The unit argument is ignored.
                 /// </summary>
-                public override FSharpExpr<DiffSharp.Tensor> Invoke(Unit _unitVar0)
+                public override FSharpExpr<DiffSharp.Tensor> Invoke(Unit unit)
                 {
                     // Unlike the other builders, this list names ExpressionCompiler itself, since
                     // the tree refers to a member of that class. The list is still matched to the

@@ -284,11 +284,11 @@ namespace App.ExpressionTables
         internal static int CompareThreadStatusWithComparer(
             System.Collections.IComparer comp,
             Bristlecone.Logging.ThreadStatus @this,
-            Bristlecone.Logging.ThreadStatus objTemp,
+            Bristlecone.Logging.ThreadStatus obj,
             Microsoft.FSharp.Core.Unit unitVar)
         {
             int num0;
-            num0 = (@this.axf > objTemp.axf ? 1 : 0) - (@this.axf < objTemp.axf ? 1 : 0);
+            num0 = (@this.axf > obj.axf ? 1 : 0) - (@this.axf < obj.axf ? 1 : 0);
             if (num0 < 0)
             {
                 return num0;
@@ -300,7 +300,7 @@ namespace App.ExpressionTables
             }
 
             double x = @this.axg;
-            double y = objTemp.axg;
+            double y = obj.axg;
             // This is the same NaN fallback as in CompareThreadStatus, but it uses the comparer
             // the caller passed in rather than the default one.
             int num1 = x < y ? -1 : x > y ? 1 : x == y ? 0 : Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, x, y);
@@ -316,7 +316,7 @@ namespace App.ExpressionTables
                 return num0;
             }
 
-            num0 = string.CompareOrdinal(@this.axh, objTemp.axh);
+            num0 = string.CompareOrdinal(@this.axh, obj.axh);
             if (num0 < 0)
             {
                 return num0;
@@ -327,7 +327,7 @@ namespace App.ExpressionTables
                 return num0;
             }
 
-            num0 = string.CompareOrdinal(@this.axi, objTemp.axi);
+            num0 = string.CompareOrdinal(@this.axi, obj.axi);
             if (num0 < 0)
             {
                 return num0;
@@ -338,7 +338,7 @@ namespace App.ExpressionTables
                 return num0;
             }
 
-            num0 = (@this.axc > objTemp.axc ? 1 : 0) - (@this.axc < objTemp.axc ? 1 : 0);
+            num0 = (@this.axc > obj.axc ? 1 : 0) - (@this.axc < obj.axc ? 1 : 0);
             if (num0 < 0)
             {
                 return num0;
@@ -349,7 +349,7 @@ namespace App.ExpressionTables
                 return num0;
             }
 
-            num0 = string.CompareOrdinal(@this.axd, objTemp.axd);
+            num0 = string.CompareOrdinal(@this.axd, obj.axd);
             if (num0 < 0)
             {
                 return num0;
@@ -360,7 +360,7 @@ namespace App.ExpressionTables
                 return num0;
             }
 
-            return (@this.axe > objTemp.axe ? 1 : 0) - (@this.axe < objTemp.axe ? 1 : 0);
+            return (@this.axe > obj.axe ? 1 : 0) - (@this.axe < obj.axe ? 1 : 0);
         }
 
         /// <summary>

@@ -60,12 +60,10 @@ namespace Bristlecone
                 {
                     if (obj != null)
                     {
-                        ShortCodeValue left = this;
-                        ShortCodeValue right = obj;
                         // Ordinal comparison orders by UTF-16 code unit values, independent of
                         // culture, and matches the ordinal string.Equals used for equality, so
                         // equal codes compare as 0.
-                        return string.CompareOrdinal(left.Item, right.Item);
+                        return string.CompareOrdinal(Item, obj.Item);
                     }
 
                     // A non-null code sorts after null.
@@ -91,20 +89,18 @@ namespace Bristlecone
             {
                 // The comparer argument is ignored, so this ordering always matches
                 // CompareTo(ShortCodeValue).
-                ShortCodeValue source2 = (ShortCodeValue)obj;
+                ShortCodeValue other = (ShortCodeValue)obj;
                 if (this != null)
                 {
-                    if ((ShortCodeValue)obj != null)
+                    if (other != null)
                     {
-                        ShortCodeValue left = this;
-                        ShortCodeValue right = source2;
-                        return string.CompareOrdinal(left.Item, right.Item);
+                        return string.CompareOrdinal(Item, other.Item);
                     }
 
                     return 1;
                 }
 
-                if ((ShortCodeValue)obj != null)
+                if (other != null)
                 {
                     return -1;
                 }
@@ -117,16 +113,12 @@ namespace Bristlecone
                 if (this != null)
                 {
                     int num = 0;
-                    ShortCodeValue _ = this;
-                    num = 0;
-                    int num2 = -1640531527;
-                    string item = _.Item;
+                    string item = Item;
                     int num3 = ((item != null) ? (item.GetHashCode()) : 0);
                     // Because num is 0 at this point, both shift terms are 0 and the result is
                     // -1640531527 plus the string's hash, wrapping on overflow. A null Item
                     // contributes 0.
-                    num = (num2 + (num3 + (num << 6) + (num >> 2)));
-                    return num;
+                    return -1640531527 + (num3 + (num << 6) + (num >> 2));
                 }
 
                 return 0;
@@ -145,9 +137,7 @@ namespace Bristlecone
                 {
                     if (obj != null)
                     {
-                        ShortCodeValue left = this;
-                        ShortCodeValue right = obj;
-                        return string.Equals(left.Item, right.Item);
+                        return string.Equals(Item, obj.Item);
                     }
 
                     return false;
@@ -158,12 +148,11 @@ namespace Bristlecone
 
             public bool Equals(object obj, System.Collections.IEqualityComparer comp)
             {
-                ShortCodeValue source2 = this;
                 ShortCodeValue obj2 = obj as ShortCodeValue;
                 // A null argument or one of another type gives false instead of throwing.
-                if ((object)obj2 != null)
+                if (obj2 != null)
                 {
-                    return source2.Equals(obj2, comp);
+                    return Equals(obj2, comp);
                 }
 
                 return false;
@@ -175,9 +164,7 @@ namespace Bristlecone
                 {
                     if (obj != null)
                     {
-                        ShortCodeValue left = this;
-                        ShortCodeValue right = obj;
-                        return string.Equals(left.Item, right.Item);
+                        return string.Equals(Item, obj.Item);
                     }
 
                     return false;
@@ -189,7 +176,7 @@ namespace Bristlecone
             public override bool Equals(object obj)
             {
                 ShortCodeValue obj2 = obj as ShortCodeValue;
-                if ((object)obj2 != null)
+                if (obj2 != null)
                 {
                     return Equals(obj2);
                 }

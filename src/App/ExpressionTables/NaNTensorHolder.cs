@@ -13,9 +13,7 @@ namespace App.ExpressionTables
 
         static NaNTensorHolder()
         {
-            var a = System.Double.NaN;
-            // NaN times 1.0 stays NaN.
-            NaNTensorHolder.NaNTensor = Typed.ofScalar(a * 1.0);
+            NaNTensor = Typed.ofScalar(double.NaN);
         }
     }
 }

@@ -215,9 +215,7 @@ namespace App.ExpressionTables
             // Every ordered pair of doubles is settled by the three plain tests. Only when one
             // side is NaN do all three fail, and the generic comparer then decides, so NaN still
             // gets a consistent place instead of reading as equal.
-            int num1 = x < y ? -1 : x > y ? 1 : x == y ? 0 : Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, x, y);
-            int num = num1;
-            num0 = num;
+            num0 = x < y ? -1 : x > y ? 1 : x == y ? 0 : Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, x, y);
             if (num0 < 0)
             {
                 return num0;
@@ -303,9 +301,7 @@ namespace App.ExpressionTables
             double y = obj.axg;
             // This is the same NaN fallback as in CompareThreadStatus, but it uses the comparer
             // the caller passed in rather than the default one.
-            int num1 = x < y ? -1 : x > y ? 1 : x == y ? 0 : Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, x, y);
-            int num = num1;
-            num0 = num;
+            num0 = x < y ? -1 : x > y ? 1 : x == y ? 0 : Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, x, y);
             if (num0 < 0)
             {
                 return num0;

@@ -47,8 +47,7 @@ namespace Bristlecone
                 [DebuggerNonUserCode]
                 get
                 {
-                    ConditioningOption conditioning = this;
-                    return conditioning is _NoConditioning;
+                    return this is _NoConditioning;
                 }
             }
 
@@ -71,8 +70,7 @@ namespace Bristlecone
                 [DebuggerNonUserCode]
                 get
                 {
-                    ConditioningOption conditioning = this;
-                    return conditioning is _RepeatFirstDataPoint;
+                    return this is _RepeatFirstDataPoint;
                 }
             }
 
@@ -94,8 +92,7 @@ namespace Bristlecone
                 [DebuggerNonUserCode]
                 get
                 {
-                    ConditioningOption conditioning = this;
-                    return conditioning is Custom;
+                    return this is Custom;
                 }
             }
 
@@ -106,16 +103,15 @@ namespace Bristlecone
                 [DebuggerNonUserCode]
                 get
                 {
-                    ConditioningOption conditioning = this;
                     // Case numbers follow the declaration order of the cases, and the comparison
                     // and hashing code relies on the same numbering. Custom is tested first
                     // because it is the only case with a public subclass.
-                    if (conditioning is Custom)
+                    if (this is Custom)
                     {
                         return 2;
                     }
                     else
-                    if (conditioning is _RepeatFirstDataPoint)
+                    if (this is _RepeatFirstDataPoint)
                     {
                         return 1;
                     }
